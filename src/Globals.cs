@@ -11,23 +11,23 @@ namespace InstalatorBibliotekFrontow
         public static string kdmaxMainFolderPath;
         public static void SetKdmaxMainFolderPathFromRegistry()
         {
-            object values = null;
+            object location = null;
             try
             {
-                values = Microsoft.Win32.Registry.GetValue(YFSOFTWARE_REGISTRY_PATH + regPath + @"\Ceramic", "location", null);
+                location = Microsoft.Win32.Registry.GetValue(YFSOFTWARE_REGISTRY_PATH + regPath + @"\Ceramic", "location", null);
             }
             catch (Exception ex)
             {
                 // Security, IO and argument errors count as "not installed" and lead to the manual
-                // prompt. Any other exception is caught as well, leaves values null and takes the
+                // prompt. Any other exception is caught as well, leaves location null and takes the
                 // same path.
                 if (ex is System.Security.SecurityException || ex is IOException || ex is ArgumentException)
                 {
-                    values = null;
+                    location = null;
                 }
             }
 
-            if (values == null)
+            if (location == null)
             {
                 if (MessageBox.Show("Nie znaleziono zainstalowanego programu KD Max. Czy chcesz wskazać lokalizację programu ręcznie?", "Informacja", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                 {
@@ -54,7 +54,7 @@ namespace InstalatorBibliotekFrontow
             }
             else
             {
-                kdmaxMainFolderPath = values.ToString();
+                kdmaxMainFolderPath = location.ToString();
                 // Drops the last five characters of the registry value to get the main folder. The
                 // value must be at least five characters long, or the range throws
                 // ArgumentOutOfRangeException.
